@@ -71,6 +71,7 @@ namespace CheckPrg
             ProgressBar = new deleProgressBar(setProgressBar1);
 
             imageForm = new ImageForm(this);
+            imageForm.pictureBox1.MouseMove += new MouseEventHandler(this.pictureBox1_MouseMove);
 			lightForm = new LightControlForm(this);
             for (int i = 0; i < 4; i++) waveForm[i] = new WaveForm(this,i);
             i2cForm = new I2cForm(this);
@@ -80,6 +81,14 @@ namespace CheckPrg
             {
                 sp[i] = new PointF[imageWidth];
                 rp[i] = new PointF[imageWidth];
+            }
+
+            // Mono never raises DataReceived, so there timer1 polls the port instead.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                timer1.Interval = 10;
+                timer1.Tick += delegate { serial1_DataReceived(serial1, null); };
+                timer1.Start();
             }
         }
 

@@ -1,0 +1,28 @@
+/*
+ * Stand-in for a serial line's modem lines, loaded with LD_PRELOAD into the process that
+ * opens the port. A pty (the board stand-in's port) has no modem lines, and Mono's
+ * SerialPort.Open fails on them; here TIOCMGET, TIOCMSET, TIOCMBIS and TIOCMBIC that fail
+ * with ENOTTY answer success, TIOCMGET with no line set. Every other call goes on as it is.
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, ...);
+    va_list ap;
+    va_start(ap, request);
+    void *arg = va_arg(ap, void *);
+    va_end(ap);
+    if (!real_ioctl) real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    int result = real_ioctl(fd, request, arg);
+    if (result < 0 && errno == ENOTTY
+        && (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+        if (request == TIOCMGET) *(int *)arg = 0;
+        return 0;
+    }
+    return result;
+}

@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CheckPrg;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CheckPrg.Tests
+{
+    /// <summary>
+    /// The board stand-in, started once in a working directory of its own, where its port is COM3.
+    /// The tests run in that directory, as the program does.
+    /// </summary>
+    public sealed class Board : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "checkprg-" + Guid.NewGuid().ToString("N"));
+        private readonly Process process;
+        private readonly List<string> log = new List<string>();
+
+        public Board()
+        {
+            Directory.CreateDirectory(Dir);
+            var start = new ProcessStartInfo("python3", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.py") + "\" --port COM3")
+            {
+                WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables.Remove("LD_PRELOAD");
+            process = Process.Start(start);
+            process.OutputDataReceived += (s, e) => { lock (log) log.Add(e.Data); };
+            process.BeginOutputReadLine();
+            Ui.Pump(() => File.Exists(Path.Combine(Dir, "COM3")));
+            Directory.SetCurrentDirectory(Dir);
+        }
+
+        /// <summary>Waits for the board to log this line.</summary>
+        public bool Logged(string line)
+        {
+            return Ui.Pump(() => { lock (log) return log.Contains(line); });
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
+    }
+
+    [CollectionDefinition("ui")]
+    public class UiCollection : ICollectionFixture<Board> { }
+
+    /// <summary>The program as it starts, closed again through ファイル > 終了.</summary>
+    public sealed class App : IDisposable
+    {
+        public readonly MainForm Form = new MainForm();
+
+        public App()
+        {
+            Form.Show();
+            Ui.Pump(() => Form.MdiChildren.Count(c => c.Visible) == 7);
+        }
+
+        public T Child<T>(int index = 0) where T : Form
+        {
+            return Form.MdiChildren.OfType<T>().ElementAt(index);
+        }
+
+        /// <summary>A toolbar button, menu item or status bar item by its text.</summary>
+        public ToolStripItem Item(string text)
+        {
+            var items = new List<ToolStripItem>();
+            foreach (var strip in Form.Controls.OfType<ToolStrip>()) Collect(strip.Items, items);
+            return items.First(i => i.Text == text || i.Name == text);
+        }
+
+        private static void Collect(ToolStripItemCollection from, List<ToolStripItem> to)
+        {
+            foreach (ToolStripItem item in from)
+            {
+                to.Add(item);
+                if (item is ToolStripMenuItem menu) Collect(menu.DropDownItems, to);
+            }
+        }
+
+        /// <summary>Chooses a port (none for null), rate and parity in 通信設定 and presses OK.</summary>
+        public void Connect(string port = "COM3", int rate = 5, int parity = 0)
+        {
+            Ui.Answer<SerialsetForm>(d =>
+            {
+                d.serialcomboBox.SelectedIndex = d.serialcomboBox.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith(port + ":"));
+                d.rateCombo.SelectedIndex = rate;
+                d.parityCombo.SelectedIndex = parity;
+                d.AcceptButton.PerformClick();
+            });
+            Item("通信設定(&T)").PerformClick();
+        }
+
+        public void Dispose()
+        {
+            if (!Form.IsDisposed) Item("終了(&X)").PerformClick();
+        }
+    }
+
+    public static class Ui
+    {
+        /// <summary>Runs the message loop until done() holds, for 30 s at most.</summary>
+        public static bool Pump(Func<bool> done, int ms = 30000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > ms) return false;
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        /// <summary>Answers the next modal window of type T (a dialog, message box or file dialog).</summary>
+        public static void Answer<T>(Action<T> act, string typeName = null) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && (typeName == null || f.GetType().Name == typeName));
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next message box and keeps its text.</summary>
+        public static Func<string> AnswerMessage()
+        {
+            string text = null;
+            Answer<Form>(f => { text = (string)Field(f, "msgbox_text"); f.Close(); }, "MessageBoxForm");
+            return () => text;
+        }
+
+        /// <summary>Answers the next file dialog with this file name.</summary>
+        public static void AnswerFile(string fileName)
+        {
+            Answer<Form>(f =>
+            {
+                All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                f.AcceptButton.PerformClick();
+            }, "DialogForm");
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        public static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+    }
+}
