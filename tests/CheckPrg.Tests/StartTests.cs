@@ -29,25 +29,6 @@ namespace CheckPrg.Tests
             }
         }
 
-        private static Bitmap Paint(Form form)
-        {
-            var bmp = new Bitmap(form.ClientSize.Width, form.ClientSize.Height);
-            using (var g = Graphics.FromImage(bmp))
-            {
-                g.Clear(Color.White);
-                Ui.Call(form, "OnPaint", new PaintEventArgs(g, form.ClientRectangle));
-            }
-            return bmp;
-        }
-
-        /// <summary>The bounds of the pixels of one colour.</summary>
-        private static Rectangle Bounds(Bitmap bmp, Color color)
-        {
-            var points = (from x in Enumerable.Range(0, bmp.Width) from y in Enumerable.Range(0, bmp.Height)
-                          where bmp.GetPixel(x, y).ToArgb() == color.ToArgb() select new Point(x, y)).ToList();
-            return Rectangle.FromLTRB(points.Min(p => p.X), points.Min(p => p.Y), points.Max(p => p.X), points.Max(p => p.Y));
-        }
-
         [Fact]
         public void WaveWindowDrawsASeriesInItsFrameACrosshairAtTheMouseAndRedrawsAtANewSize()
         {
@@ -57,15 +38,15 @@ namespace CheckPrg.Tests
                 wave.ClientSize = new Size(400, 300);
                 // Corner to corner of the scale (X 450-750, Y 0-11000), in the frame 70, 30, 30, 30 in from the edges.
                 wave.grp.AddDrawPoints(0, new[] { new PointF(450, 0), new PointF(600, 5500), new PointF(750, 11000) });
-                Assert.Equal(Rectangle.FromLTRB(70, 30, 370, 270), Bounds(Paint(wave), Color.Aqua));
+                Assert.Equal(Rectangle.FromLTRB(70, 30, 370, 270), Ui.Bounds(Ui.Paint(wave), Color.Aqua));
 
                 Ui.Call(wave, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 200, 100, 0));
-                var bmp = Paint(wave);
+                var bmp = Ui.Paint(wave);
                 Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(5, 100).ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(200, 5).ToArgb());
 
                 wave.ClientSize = new Size(600, 400);
-                Assert.Equal(Rectangle.FromLTRB(70, 30, 570, 370), Bounds(Paint(wave), Color.Aqua));
+                Assert.Equal(Rectangle.FromLTRB(70, 30, 570, 370), Ui.Bounds(Ui.Paint(wave), Color.Aqua));
             }
         }
 

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using CheckPrg;
@@ -151,6 +154,36 @@ namespace CheckPrg.Tests
                 All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
                 f.AcceptButton.PerformClick();
             }, "DialogForm");
+        }
+
+        /// <summary>What the window paints, on white.</summary>
+        public static Bitmap Paint(Form form)
+        {
+            var bmp = new Bitmap(form.ClientSize.Width, form.ClientSize.Height, PixelFormat.Format32bppArgb);
+            using (var g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                Call(form, "OnPaint", new PaintEventArgs(g, form.ClientRectangle));
+            }
+            return bmp;
+        }
+
+        /// <summary>The pixel row of a value in a 400x300 wave window: Y 0 at 270 up to 11000 at 30.</summary>
+        public static int Y(float value)
+        {
+            return (int)(270 - 240.0 * value / 11000);
+        }
+
+        /// <summary>The bounds of the pixels of one colour, empty where there are none.</summary>
+        public static Rectangle Bounds(Bitmap bmp, Color color)
+        {
+            var data = bmp.LockBits(new Rectangle(Point.Empty, bmp.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            var argb = new int[bmp.Width * bmp.Height];
+            Marshal.Copy(data.Scan0, argb, 0, argb.Length);
+            bmp.UnlockBits(data);
+            var found = Enumerable.Range(0, argb.Length).Where(i => argb[i] == color.ToArgb()).Select(i => new Point(i % bmp.Width, i / bmp.Width)).ToList();
+            if (found.Count == 0) return Rectangle.Empty;
+            return Rectangle.FromLTRB(found.Min(p => p.X), found.Min(p => p.Y), found.Max(p => p.X), found.Max(p => p.Y));
         }
 
         private static IEnumerable<Control> All(Control c)
