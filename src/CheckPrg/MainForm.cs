@@ -937,6 +937,12 @@ namespace CheckPrg
             {
                 StreamReader sr = new StreamReader(ofd.FileName);
                 int pi = 0;
+                // Each load starts from full-length series, as the constructor makes them.
+                for (int i = 0; i < MAX_CH; i++)
+                {
+                    sp[i] = new PointF[imageWidth];
+                    rp[i] = new PointF[imageWidth];
+                }
 
                 while (sr.Peek()>=0)
                 {
@@ -958,8 +964,7 @@ namespace CheckPrg
                 sr.Close();
                 for (int i = 0; i < 4; i++)
                 {
-                    // Cuts each series to the rows read, so a later load can fill at most that
-                    // many rows.
+                    // Cuts each series to the rows read.
                     Array.Resize(ref sp[i], pi);
                     Array.Resize(ref rp[i], pi);
                 }
