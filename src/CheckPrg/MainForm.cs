@@ -242,7 +242,8 @@ namespace CheckPrg
             
             UInt32 n = BitConverter.ToUInt32(dt, 8);
             if (n >= imageHeight) return;
-            for (int i = 12; i < len-12 && (i - 12) / 4 < imageWidth; i+=4)
+            // len counts the DLE left from the closing DLE ETX, so the last whole word starts at len-5.
+            for (int i = 12; i < len-4 && (i - 12) / 4 < imageWidth; i+=4)
             {
                 img[(i - 12) / 4 + (n * imageWidth)] = (ushort)BitConverter.ToUInt32(dt, i);
             }

@@ -134,7 +134,7 @@ namespace CheckPrg.Tests
         private static void OneShot(App app)
         {
             app.Connect();
-            Light(app, 0, 512, 0, 0, 958);
+            Light(app, 0, 512, 0, 0, 958, 0, 0, 1023);
             app.Item("1画面").PerformClick();
             Assert.True(Ui.Pump(() => app.Item("statusLabel2").Text == "100%"));
         }
@@ -147,8 +147,8 @@ namespace CheckPrg.Tests
                 OneShot(app);
                 Assert.Equal(100, ((ToolStripProgressBar)app.Item("progressBar1")).Value);
                 var pixels = Pixels(app.Form.nowBitmap);
-                // 512 of 1023 is gray 128; row 240 of band 4 is 958 * 240 / 479 = 480, gray 120.
-                Assert.Equal(new byte[] { 0, 128, 120 }, new[] { pixels[100], pixels[479 * 752 + 100], pixels[240 * 752 + 400] });
+                // 512 of 1023 is gray 128; row 240 of band 4 is 958 * 240 / 479 = 480, gray 120; the last pixel is 1023, white.
+                Assert.Equal(new byte[] { 0, 128, 120, 255 }, new[] { pixels[100], pixels[479 * 752 + 100], pixels[240 * 752 + 400], pixels[480 * 752 - 1] });
                 Assert.Same(app.Form.nowBitmap, app.Child<ImageForm>().pictureBox1.Image);
             }
         }
