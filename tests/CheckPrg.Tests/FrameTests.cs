@@ -82,6 +82,9 @@ namespace CheckPrg.Tests
             // [16, 0x80000001, 1, 16]; the check is the XOR of all after DLE STX up to ETX: 0x80 ^ 0x10 ^ 0x03.
             var expected = new byte[] { 0x10, 0x02, 0x10, 0x10, 0, 0, 0, 1, 0, 0, 0x80, 1, 0, 0, 0, 0x10, 0x10, 0, 0, 0, 0x10, 0x03, (byte)'9', (byte)'3' };
             Assert.Equal(expected, Read());
+
+            app.Form.senddata("A\u0010");
+            Assert.Equal(new byte[] { 0x10, 0x02, 0x41, 0x10, 0x10, 0x10, 0x03, (byte)'5', (byte)'2' }, Read());
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -47,6 +48,43 @@ namespace CheckPrg.Tests
 
                 wave.ClientSize = new Size(600, 400);
                 Assert.Equal(Rectangle.FromLTRB(70, 30, 570, 370), Ui.Bounds(Ui.Paint(wave), Color.Aqua));
+            }
+        }
+
+        [Fact]
+        public void GraphShiftsAndScalesSeriesZeroOnlyAndClearsAll()
+        {
+            using (var app = new App())
+            {
+                var wave = app.Child<WaveForm>();
+                wave.ClientSize = new Size(400, 300);
+                var line = new[] { new PointF(500, 1000), new PointF(700, 1000) };
+                wave.grp.AddDrawPoints(0, line);
+                wave.grp.AddDrawPoints(1, line);
+                wave.grp.PointsPixelKou(0, 500, 2);
+                var bmp = Ui.Paint(wave);
+                Assert.Equal(new[] { Ui.Y(3000), Ui.Y(1000) }, new[] { Ui.Bounds(bmp, Color.Aqua).Top, Ui.Bounds(bmp, Color.Red).Top });
+
+                wave.grp.ClearDrawPoints();
+                bmp = Ui.Paint(wave);
+                Assert.Equal(Rectangle.Empty, Ui.Bounds(bmp, Color.Aqua));
+                Assert.Equal(Rectangle.Empty, Ui.Bounds(bmp, Color.Red));
+            }
+        }
+
+        [Fact]
+        public void DrawImageScalesIntoANewBitmapAndDisposesTheOldOne()
+        {
+            using (var app = new App())
+            using (var image = new Bitmap(4, 2))
+            {
+                using (var g = Graphics.FromImage(image)) g.FillRectangle(Brushes.White, 0, 0, 2, 2);
+                var old = new Bitmap(1, 1);
+                var scaled = old;
+                app.Form.DrawImage(image, ref scaled, new Size(40, 20));
+                Assert.Equal(new Size(40, 20), scaled.Size);
+                Assert.Equal(new[] { 255, 0 }, new int[] { scaled.GetPixel(5, 10).R, scaled.GetPixel(35, 10).R });
+                Assert.Throws<ArgumentException>(() => old.Width);
             }
         }
 
