@@ -160,6 +160,8 @@ namespace CheckPrg.Tests
             using (var app = new App())
             {
                 OneShot(app);
+                // Mono's file dialog hangs on a file name typed while it shows a folder that is gone.
+                ((SaveFileDialog)Ui.Field(app.Form, "saveFileDialog1")).InitialDirectory = board.Dir;
                 Ui.AnswerFile(file);
                 app.Item("画像保存").PerformClick();
                 var pixels = Pixels(app.Form.nowBitmap);

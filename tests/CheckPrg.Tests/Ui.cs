@@ -51,6 +51,8 @@ namespace CheckPrg.Tests
         {
             process.Kill();
             process.WaitForExit();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            Directory.Delete(Dir, true);
         }
     }
 
@@ -106,6 +108,7 @@ namespace CheckPrg.Tests
         public void Dispose()
         {
             if (!Form.IsDisposed) Item("終了(&X)").PerformClick();
+            Ui.ForgetAnswers();
         }
     }
 
@@ -124,10 +127,13 @@ namespace CheckPrg.Tests
             return true;
         }
 
-        /// <summary>Answers the next modal window of type T (a dialog, message box or file dialog).</summary>
+        private static readonly List<System.Windows.Forms.Timer> answers = new List<System.Windows.Forms.Timer>();
+
+        /// <summary>Answers the next modal window of type T (a dialog, message box or file dialog), until the program closes.</summary>
         public static void Answer<T>(Action<T> act, string typeName = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            answers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Modal && (typeName == null || f.GetType().Name == typeName));
@@ -138,6 +144,12 @@ namespace CheckPrg.Tests
             timer.Start();
         }
 
+        public static void ForgetAnswers()
+        {
+            answers.ForEach(t => t.Dispose());
+            answers.Clear();
+        }
+
         /// <summary>Answers the next message box and keeps its text.</summary>
         public static Func<string> AnswerMessage()
         {
@@ -146,7 +158,7 @@ namespace CheckPrg.Tests
             return () => text;
         }
 
-        /// <summary>Answers the next file dialog with this file name.</summary>
+        /// <summary>Answers the next file dialog (Mono's) with this file name.</summary>
         public static void AnswerFile(string fileName)
         {
             Answer<Form>(f =>
@@ -154,6 +166,11 @@ namespace CheckPrg.Tests
                 All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
                 f.AcceptButton.PerformClick();
             }, "DialogForm");
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         /// <summary>What the window paints, on white.</summary>
@@ -184,11 +201,6 @@ namespace CheckPrg.Tests
             var found = Enumerable.Range(0, argb.Length).Where(i => argb[i] == color.ToArgb()).Select(i => new Point(i % bmp.Width, i / bmp.Width)).ToList();
             if (found.Count == 0) return Rectangle.Empty;
             return Rectangle.FromLTRB(found.Min(p => p.X), found.Min(p => p.Y), found.Max(p => p.X), found.Max(p => p.Y));
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         public static object Field(object o, string name)
