@@ -13,6 +13,7 @@ namespace CheckPrg
         //コンストラクタでMdiParentとチャンネルを設定
         public WaveForm(MainForm f, int ch)
         {
+            //InitializeComponentのサイズ設定でResizeが呼ばれるので、グラフを先に作る
             grp = new Graph3(this);
             InitializeComponent();
 
