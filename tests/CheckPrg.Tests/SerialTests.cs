@@ -77,16 +77,17 @@ namespace CheckPrg.Tests
         }
 
         [Fact]
-        public void ConnectAndDisconnectShowTheRealState()
+        public void ConnectAndDisconnectShowTheRealStateWithParity()
         {
             using (var app = new App())
             {
-                app.Connect();
+                app.Connect(parity: 2);
                 Assert.True(Checked(app, "接続") && !Checked(app, "切断") && app.Form.serial1.IsOpen);
                 app.Item("切断").PerformClick();
                 Assert.True(!Checked(app, "接続") && Checked(app, "切断") && !app.Form.serial1.IsOpen);
+                var message = Ui.AnswerMessage();
                 app.Item("接続").PerformClick();
-                Assert.True(Checked(app, "接続") && app.Form.serial1.IsOpen);
+                Assert.True(Checked(app, "接続") && app.Form.serial1.IsOpen, message());
             }
         }
 
