@@ -124,10 +124,7 @@ def main():
                     prev, state = b, 5
                 else:
                     state = 0
-                    check = 0
-                    for c in frame(bytes(buf))[2:-2]:
-                        check ^= c
-                    if bytes([prev, b]) != b'%02X' % check:
+                    if bytes([prev, b]) != frame(bytes(buf))[-2:]:
                         print('bad check', flush=True)
                     elif len(buf) >= 8:
                         board.command(bytes(buf))
