@@ -478,6 +478,10 @@ namespace CheckPrg
             {
                 MessageBox.Show("COM" + port + " がありません。");
             }
+            catch (UnauthorizedAccessException)
+            {
+                MessageBox.Show("COM" + port + " を使用できません。");
+            }
 
             // The toggle pair shows whether Open actually succeeded, not what was requested.
             if (serial1.IsOpen)
@@ -690,14 +694,16 @@ namespace CheckPrg
                             ser_rxmd = 5;
                             break;
 
-                        // The second check character completes the frame. ser_rxcmd runs here on
-                        // the serial thread, then the parser resets for the next frame.
+                        // The second check character completes the frame. When both match the
+                        // XOR, ser_rxcmd runs here on the serial thread; either way the parser
+                        // resets for the next frame.
                         case 5:
                             ser_rxbuf[ser_rxcnt] = dt;
                             ser_rxcnt++;
                             byte bcc = bcc_get(ser_rxcnt-2 ,ser_rxbuf);
                             UInt32 cks = (UInt32)((ser_rxbuf[ser_rxcnt - 2]<<8) | ser_rxbuf[ser_rxcnt-1]);
-                            ser_rxcmd();
+                            byte[] asc = hexasc(bcc);
+                            if (cks == (UInt32)((asc[0] << 8) | asc[1])) ser_rxcmd();
 
                             ser_rxcnt = 0;
                             ser_rxmd = 0;
@@ -725,7 +731,7 @@ namespace CheckPrg
             saveFileDialog1.Filter = "bmp file(*.bmp)|*.bmp|All files (*.*)|*.*";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                nowBitmap.Save(saveFileDialog1.FileName);
+                nowBitmap.Save(saveFileDialog1.FileName, ImageFormat.Bmp);
             }
         }
 
@@ -749,6 +755,8 @@ namespace CheckPrg
         {
             int x = e.X;
             int y = e.Y;
+            // A drag that leaves the picture still reports here, with a point off the image.
+            if (x < 0 || y < 0 || x >= imageWidth || y >= imageHeight) return;
             int tz = img[y * imageWidth + x];
 
             pixeldataLabel1.Text = string.Format("X, Y : {0,4:d}, {1,4:d} pix : {2,4:d}", x, y, tz);
@@ -825,6 +833,7 @@ namespace CheckPrg
                 MaxWidth = (int)(Math.Max((float)MaxWidth, g.MeasureString(s, frm.serialcomboBox.Font).Width));
                 frm.serialcomboBox.DropDownWidth = MaxWidth;
             }
+            g.Dispose();
 
             //ボーレートのリスト作成
             frm.rateCombo.Items.Clear();
@@ -924,8 +933,9 @@ namespace CheckPrg
         }
 
         /// <summary>
-        /// Each line is X, four sp values, then four rp values. Lines whose first field is not a
-        /// number, such as a header, are skipped. A value that fails to parse is stored as 0.
+        /// Each line is X, four sp values, then four rp values. Lines with fewer than nine fields,
+        /// or whose first field is not a number, such as a header, are skipped. A value that
+        /// fails to parse is stored as 0.
         /// </summary>
         private void csvOpenBtn_Click(object sender, EventArgs e)
         {
@@ -938,21 +948,25 @@ namespace CheckPrg
             {
                 StreamReader sr = new StreamReader(ofd.FileName);
                 int pi = 0;
-                // Each load starts from full-length series, as the constructor makes them.
+                // Each load starts from full-length series, as the constructor makes them, and
+                // doubles them when a file has more lines.
                 for (int i = 0; i < MAX_CH; i++)
                 {
                     sp[i] = new PointF[imageWidth];
                     rp[i] = new PointF[imageWidth];
                 }
 
+                using (sr)
                 while (sr.Peek()>=0)
                 {
                     string line = sr.ReadLine();
                     string[] data = line.Split(',');
                     float px, val;
-                    if (!float.TryParse(data[0], out px)) continue;
+                    if (data.Length < 9 || !float.TryParse(data[0], out px)) continue;
                     for (int j = 0; j < 4; j++)
                     {
+                        if (pi == sp[j].Length) Array.Resize(ref sp[j], pi * 2);
+                        if (pi == rp[j].Length) Array.Resize(ref rp[j], pi * 2);
                         sp[j][pi].X = px;
                         float.TryParse(data[j + 1], out val);
                         sp[j][pi].Y = val;

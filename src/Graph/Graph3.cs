@@ -69,6 +69,7 @@ namespace Graph
                 g.DrawLine(pen2, 1, p.Y, rWaku.Right-1, p.Y);
                 //縦
                 g.DrawLine(pen2, p.X, 1, p.X, rWaku.Bottom-1);
+                pen2.Dispose();
             }
         }
 
@@ -77,9 +78,12 @@ namespace Graph
             //枠を消す。機能しない・・。
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.White, 3);
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.White);
+            pen.Dispose();
+            brush.Dispose();
             pen = new System.Drawing.Pen(System.Drawing.Color.Black, 1);
 
             g.DrawRectangle(pen, rWaku);
+            pen.Dispose();
             pen = new System.Drawing.Pen(System.Drawing.Color.Black, 1);
             font = new System.Drawing.Font("Arial", 9);
             sz = new System.Drawing.SizeF();
@@ -144,6 +148,8 @@ namespace Graph
                     i++;
                 }
             }
+            pen.Dispose();
+            font.Dispose();
         }
 
         public void AddDrawPoints(int num, PointF[] p)
@@ -251,8 +257,7 @@ namespace Graph
         private bool GetPixel(PointF p, out Point point)
         {
             point = new Point(rWaku.Left, rWaku.Bottom);
-            // Only the low X bound is checked, so values above nMaxMemoriX map past rWaku.Right.
-            if (p.X < (double)nMinMemoriX)//左端 始点　必然的に終点条件は満たす
+            if (p.X < (double)nMinMemoriX || p.X > nMaxMemoriX)//左端 始点、右端 終点
             {
                 return false;
             }
@@ -280,8 +285,8 @@ namespace Graph
                 // DrawLines needs at least two points, so shorter or empty series are not drawn.
                 if (points[ax] != null && points[ax].Length > 1)
                 {
-                    System.Drawing.Pen pen = new System.Drawing.Pen(color[ax], 1);
-                    g.DrawLines(pen, points[ax]);
+                    using (System.Drawing.Pen pen = new System.Drawing.Pen(color[ax], 1))
+                        g.DrawLines(pen, points[ax]);
                 }
             }
         }

@@ -46,12 +46,12 @@ namespace SubPrg
 
         /// <summary>
         /// Spins on the calling thread without yielding. TickCount counts milliseconds, hence the
-        /// factor 1000.
+        /// factor 1000; the elapsed time is a difference, so it holds when TickCount wraps.
         /// </summary>
         public static void Wait(int seconds)
         {
-            int returnTime = Environment.TickCount + seconds * 1000;
-            while (returnTime > Environment.TickCount) ;
+            int startTime = Environment.TickCount;
+            while (Environment.TickCount - startTime < seconds * 1000) ;
         }
 
     }

@@ -25,16 +25,20 @@ namespace CheckPrg.Tests
         }
 
         [Fact]
-        public void CsvFilesLoadedOneAfterAnotherArePlottedEvenWhenTheSecondIsLonger()
+        public void CsvFilesOfAnyLengthLoadedOneAfterAnotherArePlotted()
         {
             using (var app = new App())
             {
                 var waves = Enumerable.Range(0, 4).Select(i => app.Child<WaveForm>(i)).ToArray();
                 foreach (var w in waves) w.ClientSize = new Size(400, 300);
-                // X 450-750 over 300 px from 70: 500 is at 120, 600 at 220, 700 at 320.
-                foreach (var load in new[] { new[] { 500, 550, 600 }, new[] { 500, 550, 600, 650, 700 } })
+                // X 450-750 over 300 px from 70: 500 is at 120, 600 at 220, 700 at 320. The third
+                // file has more rows than an image line; each ends with a short row, which is skipped.
+                var longer = Enumerable.Range(0, 801).Select(k => 500 + k / 4).ToArray();
+                foreach (var load in new[] { new[] { 500, 550, 600 }, new[] { 500, 550, 600, 650, 700 }, longer })
                 {
-                    Ui.AnswerFile(Csv("spectra" + load.Length + ".csv", load));
+                    string file = Csv("spectra" + load.Length + ".csv", load);
+                    File.AppendAllText(file, "720,1000\n");
+                    Ui.AnswerFile(file);
                     app.Item("CSV開く").PerformClick();
                     int right = 70 + load.Last() - 450;
                     for (int i = 0; i < 4; i++)

@@ -61,11 +61,12 @@ namespace CheckPrg.Tests
             return words.SelectMany(BitConverter.GetBytes).ToArray();
         }
 
-        /// <summary>DLE STX, the body with each DLE doubled, DLE ETX and two check characters (not checked by the program).</summary>
+        /// <summary>DLE STX, the body with each DLE doubled, DLE ETX and the XOR of all after DLE STX as two hex characters.</summary>
         private static byte[] Frame(byte[] body)
         {
-            var stuffed = body.SelectMany(b => b == 0x10 ? new byte[] { 0x10, 0x10 } : new[] { b });
-            return new byte[] { 0x10, 0x02 }.Concat(stuffed).Concat(new byte[] { 0x10, 0x03, (byte)'0', (byte)'0' }).ToArray();
+            var stuffed = body.SelectMany(b => b == 0x10 ? new byte[] { 0x10, 0x10 } : new[] { b }).Concat(new byte[] { 0x10, 0x03 }).ToArray();
+            string check = stuffed.Aggregate((byte)0, (x, b) => (byte)(x ^ b)).ToString("X2");
+            return new byte[] { 0x10, 0x02 }.Concat(stuffed).Concat(check.Select(c => (byte)c)).ToArray();
         }
 
         private ListBox DipList()
@@ -98,11 +99,13 @@ namespace CheckPrg.Tests
         }
 
         [Fact]
-        public void OverlongFrameIsDroppedAndTheNextIsRead()
+        public void OverlongOrCorruptFramesAreDroppedAndTheNextIsRead()
         {
             var message = Ui.AnswerMessage();
             var overlong = Words(4100, 0x10004, 0).Concat(new byte[4088]).ToArray();
-            Write(Frame(overlong), Frame(Words(16, 0xC0000002, 240)));
+            var corrupt = Frame(Words(76, 0x10004, 0).Concat(new byte[64]).ToArray());
+            corrupt[2] ^= 1;   // a bit error in the length word; the check characters stay
+            Write(Frame(overlong), corrupt, Frame(Words(16, 0xC0000002, 240)));
             Assert.True(Ui.Pump(() => app.Item("statusLabel2").Text == "50%"));
             Assert.Empty(DipList().Items);
             Assert.Null(message());

@@ -111,6 +111,9 @@ namespace CheckPrg.Tests
                 ((ushort[])Ui.Field(app.Form, "img"))[20 * 752 + 10] = 777;
                 Ui.Call(app.Child<ImageForm>().pictureBox1, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, 20, 0));
                 Assert.Equal("X, Y :   10,   20 pix :  777", app.Item("pixeldataLabel1").Text);
+                // Dragged out of the picture, the mouse still reports to it, from below the image.
+                Ui.Call(app.Child<ImageForm>().pictureBox1, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, 500, 0));
+                Assert.Equal("X, Y :   10,   20 pix :  777", app.Item("pixeldataLabel1").Text);
             }
         }
     }
