@@ -97,8 +97,8 @@ namespace Graph
                 int num = (nMaxMemoriX - nMinMemoriX) / nPitchMemorisenX;
                 for (int i = 0; i < num; i++)
                 {
-                    int y = rWaku.Width * i / num;
-                    g.DrawLine(pen, rWaku.Left + y, rWaku.Top, rWaku.Left + y, rWaku.Bottom);
+                    int x = rWaku.Width * i / num;
+                    g.DrawLine(pen, rWaku.Left + x, rWaku.Top, rWaku.Left + x, rWaku.Bottom);
 
                 }
                 // Labels use the 50 pitch, so i runs 0..6 and prints 450, 500 … 750. The `<=` puts
@@ -111,7 +111,7 @@ namespace Graph
                     string str = num0.ToString("##0");
                     // The label is shifted left by about half its character count times the width
                     // of "0", which roughly centres it on the tick.
-                    g.DrawString(str, font, Brushes.Black, new System.Drawing.PointF(rWaku.Left - (str.Length / 2 * sz.Width) + (int)(x), (float)rWaku.Bottom));
+                    g.DrawString(str, font, Brushes.Black, new System.Drawing.PointF(rWaku.Left - (str.Length / 2 * sz.Width) + x, rWaku.Bottom));
                 }
             }
             if (nPitchMemorisenY > 0)
@@ -257,7 +257,7 @@ namespace Graph
         private bool GetPixel(PointF p, out Point point)
         {
             point = new Point(rWaku.Left, rWaku.Bottom);
-            if (p.X < (double)nMinMemoriX || p.X > nMaxMemoriX)//左端 始点、右端 終点
+            if (p.X < nMinMemoriX || p.X > nMaxMemoriX)//左端 始点、右端 終点
             {
                 return false;
             }
@@ -267,8 +267,8 @@ namespace Graph
             }
             // Example: with the X range 450..750 and a plot 600 px wide, an X of 600 gives xx =
             // 0.5 and lands 300 px right of rWaku.Left.
-            double xx = (double)(p.X - nMinMemoriX) / (double)(nMaxMemoriX - nMinMemoriX);
-            double yy = (double)(p.Y - nMinMemoriY) / (double)(nMaxMemoriY - nMinMemoriY);
+            double xx = (double)(p.X - nMinMemoriX) / (nMaxMemoriX - nMinMemoriX);
+            double yy = (double)(p.Y - nMinMemoriY) / (nMaxMemoriY - nMinMemoriY);
             double xp = (rWaku.Right - rWaku.Left) * xx + rWaku.Left;
             // Y is flipped because screen Y grows downward. An equal value at nMaxMemoriY maps to
             // rWaku.Top and nMinMemoriY maps to rWaku.Bottom.
