@@ -180,7 +180,7 @@ namespace CheckPrg
             UInt32 y0 = BitConverter.ToUInt32(dt, 4);
             UInt32 y1 = BitConverter.ToUInt32(dt, 8);
             UInt32 x0 = BitConverter.ToUInt32(dt, 12);
-            UInt32 x1 = BitConverter.ToUInt32(dt, 16);
+            UInt32 selector = BitConverter.ToUInt32(dt, 16);
             // Channel 0 wraps to UInt32.MaxValue after the subtraction and is rejected by the
             // range check.
             UInt32 gpi = BitConverter.ToUInt32(dt, 20)-1;
@@ -196,7 +196,7 @@ namespace CheckPrg
                 p[i].X = i / 2f + 480;
                 p[i].Y = BitConverter.ToSingle(dt, i * 4 + 24);
             }
-            switch (x1)
+            switch (selector)
             {
                 case 0x0101:
                     waveForm[gpi].grp.AddDrawPoints(0, p);
@@ -740,8 +740,8 @@ namespace CheckPrg
             PictureBox pic = imageForm.pictureBox1;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                String damepath = openFileDialog1.FileName;
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(damepath);
+                String fileName = openFileDialog1.FileName;
+                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fileName);
                 pic.Invalidate();
                 bmp.Dispose();
             }
@@ -757,9 +757,9 @@ namespace CheckPrg
             int y = e.Y;
             // A drag that leaves the picture still reports here, with a point off the image.
             if (x < 0 || y < 0 || x >= imageWidth || y >= imageHeight) return;
-            int tz = img[y * imageWidth + x];
+            int pix = img[y * imageWidth + x];
 
-            pixeldataLabel1.Text = string.Format("X, Y : {0,4:d}, {1,4:d} pix : {2,4:d}", x, y, tz);
+            pixeldataLabel1.Text = string.Format("X, Y : {0,4:d}, {1,4:d} pix : {2,4:d}", x, y, pix);
         }
 
 
@@ -837,9 +837,9 @@ namespace CheckPrg
 
             //ボーレートのリスト作成
             frm.rateCombo.Items.Clear();
-            foreach (int baucrate in ratetable)
+            foreach (int baudrate in ratetable)
             {
-                string strbaud = baucrate.ToString("#####0");
+                string strbaud = baudrate.ToString("#####0");
                 frm.rateCombo.Items.Add(strbaud);
             }
             if ((frm.serialcomboBox.Items.Count > comcboselect) && (comcboselect >= 0))
