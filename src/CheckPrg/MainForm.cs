@@ -309,7 +309,7 @@ namespace CheckPrg
                 for (int i = 0; i < width; ++i)
                 {
                     // Values above 1023 clamp to the last table entry, which is white.
-                    dt[j * width + i] = lookUpTable[Math.Min((int)raw[j * width + i], lookUpTable.Length - 1)];
+                    dt[j * width + i] = lookUpTable[Math.Min(raw[j * width + i], lookUpTable.Length - 1)];
                 }
             }
         }
@@ -323,7 +323,7 @@ namespace CheckPrg
             lookUpTable = new byte[1024];
             for (int i = 0; i < 1024; i++)
             {
-                double y = (double)i / (double)(1024-1) * 255;
+                double y = (double)i / (1024-1) * 255;
                 y += 0.5;
                 if (y >= 256)
                 {
@@ -380,11 +380,11 @@ namespace CheckPrg
             String curFilename = Path.GetFileName(Path.ChangeExtension(Application.ExecutablePath, "ini"));
             curDirectory = curDirectory + "\\" + curFilename;
 
-            port = (int)SubPrg.Sub.GetPrivateProfileInt("Serial", "Port",1, curDirectory);
+            port = SubPrg.Sub.GetPrivateProfileInt("Serial", "Port",1, curDirectory);
             // Rate is an index into ratetable, not a baud rate, and must stay within 0–10 for
             // SerialSet.
-            rate = (int)SubPrg.Sub.GetPrivateProfileInt("Serial", "Rate",5, curDirectory);
-            parity = (int)SubPrg.Sub.GetPrivateProfileInt("Serial", "Parity", 0, curDirectory);
+            rate = SubPrg.Sub.GetPrivateProfileInt("Serial", "Rate",5, curDirectory);
+            parity = SubPrg.Sub.GetPrivateProfileInt("Serial", "Parity", 0, curDirectory);
         }
 
         private void WriteIni()
@@ -726,8 +726,6 @@ namespace CheckPrg
 
         private void saveButton1_Click(object sender, EventArgs e)
         {
-            PictureBox pic = imageForm.pictureBox1;
-
             saveFileDialog1.Filter = "bmp file(*.bmp)|*.bmp|All files (*.*)|*.*";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -830,7 +828,7 @@ namespace CheckPrg
             int MaxWidth = 0;
             foreach (string s in frm.serialcomboBox.Items)
             {
-                MaxWidth = (int)(Math.Max((float)MaxWidth, g.MeasureString(s, frm.serialcomboBox.Font).Width));
+                MaxWidth = (int)(Math.Max(MaxWidth, g.MeasureString(s, frm.serialcomboBox.Font).Width));
                 frm.serialcomboBox.DropDownWidth = MaxWidth;
             }
             g.Dispose();
