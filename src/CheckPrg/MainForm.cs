@@ -73,7 +73,7 @@ namespace CheckPrg
             imageForm = new ImageForm(this);
             imageForm.pictureBox1.MouseMove += new MouseEventHandler(this.pictureBox1_MouseMove);
 			lightForm = new LightControlForm(this);
-            for (int i = 0; i < 4; i++) waveForm[i] = new WaveForm(this,i);
+            for (int i = 0; i < waveForm.Length; i++) waveForm[i] = new WaveForm(this,i);
             i2cForm = new I2cForm(this);
             dipForm = new DipForm(this);
 
@@ -127,7 +127,7 @@ namespace CheckPrg
         private void MainForm_Shown(object sender, EventArgs e)
         {
 			imageForm.Show();
-            for (int i = 0; i < 4; i++) waveForm[i].Show();
+            for (int i = 0; i < waveForm.Length; i++) waveForm[i].Show();
             i2cForm.Show();
             dipForm.Show();
         }
@@ -247,8 +247,8 @@ namespace CheckPrg
             {
                 img[(i - 12) / 4 + (n * imageWidth)] = (ushort)BitConverter.ToUInt32(dt, i);
             }
-            // 479 is imageHeight - 1. The bitmap is rebuilt only when this last row arrives.
-            if (n == 479)
+            // The bitmap is rebuilt only when the last row arrives.
+            if (n == imageHeight - 1)
             {
                 ConvertImage16(img, img2, imageWidth, imageHeight);
                 BitmapData bmpdt = nowBitmap.LockBits(new Rectangle(0, 0, imageWidth, imageHeight), ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed);
@@ -258,7 +258,7 @@ namespace CheckPrg
 
             // Row 0 shows 0% and row 479 shows 100%. Row 240 gives 240/479*100 = 50.1, shown as
             // 50.
-            setProgressBar1((int)(((float)n/479)*100.0));
+            setProgressBar1((int)(((float)n/(imageHeight - 1))*100.0));
         }
         private void cmdI2cread(byte[] dt, int len)
         {
@@ -961,7 +961,7 @@ namespace CheckPrg
                     string[] data = line.Split(',');
                     float px, val;
                     if (data.Length < 9 || !float.TryParse(data[0], out px)) continue;
-                    for (int j = 0; j < 4; j++)
+                    for (int j = 0; j < MAX_CH; j++)
                     {
                         if (pi == sp[j].Length) Array.Resize(ref sp[j], pi * 2);
                         if (pi == rp[j].Length) Array.Resize(ref rp[j], pi * 2);
@@ -975,13 +975,13 @@ namespace CheckPrg
                     pi++;
                 }
                 sr.Close();
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < MAX_CH; i++)
                 {
                     // Cuts each series to the rows read.
                     Array.Resize(ref sp[i], pi);
                     Array.Resize(ref rp[i], pi);
                 }
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < MAX_CH; i++)
                 {
                     waveForm[i].grp.AddDrawPoints(0, sp[i]);
                     waveForm[i].grp.AddDrawPoints(1, rp[i]);
