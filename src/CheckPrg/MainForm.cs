@@ -109,7 +109,6 @@ namespace CheckPrg
             MakeLookUpTable10();
         }
 
-        #region サブプロセス2
         /// <summary>
         /// The port is closed and disposed before the settings are written.
         /// </summary>
@@ -122,7 +121,6 @@ namespace CheckPrg
             serial1.Dispose();
             WriteIni();
         }
-        #endregion
 
         private void MainForm_Shown(object sender, EventArgs e)
         {
